@@ -1,4 +1,4 @@
-// The start: plays the engine's part for the scripts in src/.
+// The start: plays the engine's part.
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -18,9 +18,7 @@ public static class Example
 		hotspot.transform.position = new Vector3(0, 0, 10);
 		hotspot.AddComponent<LookAtCamera>();
 		var button = hotspot.AddComponent<Button>();
-		button.level = 2;
-		button.JumpToScene = "2-2";
-		button.NowScene = "1-1";
+		(button.level, button.JumpToScene, button.NowScene) = (2, "2-2", "1-1");
 		return button;
 	}
 
@@ -44,9 +42,9 @@ public static class Example
 		var panel = hotspot.gameObject.AddComponent<button1>();
 		panel.change();
 		panel.SpawnCanvas();
-		Debug.Log("World: " + GameObject.Find("World").GetComponent<MeshRenderer>().material.mainTexture.name + ", " + GameObject.Find("Canvas(Clone)").name);
+		Debug.Log("World: " + GameObject.Find("World").GetComponent<MeshRenderer>().material.mainTexture.name);
 		hotspot.gameObject.AddComponent<Worldmethod>().LogWorldEvent(null);
 		GameObject.Find("chosse").GetComponent<JumpToProject>().jumpTo3();
-		Debug.Log(Scenes() + "; chosse kept: " + (GameObject.Find("chosse") != null));
+		Debug.Log(Scenes());
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which can't be had here: what src/ and the example call.
+// Stand-in for the Unity engine: what src/ and the example call.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,11 +11,7 @@ namespace UnityEngine
 	{
 		public string name;
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-		{
-			var clone = new GameObject(original.name + "(Clone)");
-			clone.transform.position = position; clone.transform.rotation = rotation;
-			return clone as T;
-		}
+			=> new GameObject(original.name + "(Clone)") { transform = { position = position, rotation = rotation } } as T;
 		public static void DontDestroyOnLoad(Object target) => ((GameObject)target).kept = true;
 	}
 	public class GameObject : Object
@@ -49,8 +45,8 @@ namespace UnityEngine
 			Time.time += Time.deltaTime = deltaTime;
 			foreach (var b in GameObject.all.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList())
 			{
-				if (!b.started && b.gameObject.activeSelf) { b.started = true; b.Send("Start"); }
 				if (!b.gameObject.activeSelf) continue;
+				if (!b.started) { b.started = true; b.Send("Start"); }
 				b.Send("Update");
 				foreach (var due in b.invokes.Where(i => i.at <= Time.time + 1e-4f).ToList()) { b.invokes.Remove(due); b.Send(due.method); }
 			}
@@ -91,8 +87,7 @@ namespace UnityEngine
 			if (File.Exists(file + ".png")) return new Texture { name = path };
 			if (!File.Exists(file + ".prefab")) return null;
 			var prefab = new GameObject(path);
-			GameObject.all.Remove(prefab);
-			return prefab;
+			GameObject.all.Remove(prefab); return prefab;
 		}
 	}
 }
