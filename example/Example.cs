@@ -9,6 +9,7 @@ public static class Example
 		GameObject.all.Clear();
 		SceneManager.loaded.Clear();
 		new GameObject("Main Camera").AddComponent<Camera>().gameObject.AddComponent<Utils>().startToLoad = "1-1";
+		new GameObject("Reticle");
 		new GameObject("Loading").AddComponent<MeshRenderer>().gameObject.AddComponent<Loading>();
 		new GameObject("Sphere").AddComponent<MeshRenderer>();
 		new GameObject("World").AddComponent<MeshRenderer>();

@@ -23,19 +23,19 @@ public class Button : MonoBehaviour, IPointerClickHandler,IPointerEnterHandler, 
 
         // A click switches at once instead of waiting for the gaze timer.
         change();
-        GameObject.Find("/GvrMain/Head/Main Camera/Reticle/Loading").SetActive(false);
+        GameObject.Find("/GvrMain/Head/Main Camera/Reticle").transform.Find("Loading").gameObject.SetActive(false);
     }
 
     public void OnPointerEnter(PointerEventData eventData)
     {
-        GameObject.Find("/GvrMain/Head/Main Camera/Reticle/Loading").SetActive(true);
+        GameObject.Find("/GvrMain/Head/Main Camera/Reticle").transform.Find("Loading").gameObject.SetActive(true);
         // After a two-second gaze, matching the ring's fill, change fires unless OnPointerExit
         // cancels it first.
         Invoke("change", 2.0f);
     }
     public void OnPointerExit(PointerEventData eventData)
     {
-        GameObject.Find("/GvrMain/Head/Main Camera/Reticle/Loading").SetActive(false);
+        GameObject.Find("/GvrMain/Head/Main Camera/Reticle").transform.Find("Loading").gameObject.SetActive(false);
         CancelInvoke();
     }
 

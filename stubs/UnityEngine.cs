@@ -22,7 +22,7 @@ namespace UnityEngine
 		public Transform transform;
 		public bool activeSelf = true;
 		public GameObject(string name) { this.name = name; all.Add(this); transform = AddComponent<Transform>(); }
-		public static GameObject Find(string name) => all.Find(o => o.name == name.Split('/')[^1]);
+		public static GameObject Find(string name) => all.Find(o => o.activeSelf && o.name == name.Split('/')[^1]);
 		public T AddComponent<T>() where T : Component, new() { var c = new T { gameObject = this }; components.Add(c); return c; }
 		public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 		public void SetActive(bool value) { if (activeSelf && !value) components.ForEach(c => c.Send("OnDisable")); activeSelf = value; }
@@ -56,6 +56,7 @@ namespace UnityEngine
 	{
 		public Vector3 position;
 		public Quaternion rotation;
+		public Transform Find(string name) => GameObject.all.Find(o => o.name == name)?.transform;
 		public void LookAt(Vector3 worldPosition, Vector3 worldUp) => rotation = new Quaternion { forward = worldPosition - position, up = worldUp };
 	}
 	public struct Quaternion { public Vector3 forward, up; }

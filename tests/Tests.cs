@@ -12,9 +12,9 @@ public class Tests
 	public void GazeSwitchesAfterTwoSecondsUnlessLookedAway()
 	{
 		var hotspot = Example.Scene();
-		Example.Play(0.1f);
 		var sphere = MaterialOf("Sphere");
 		var ring = GameObject.Find("Loading");
+		Example.Play(0.1f);
 		hotspot.OnPointerEnter(null);
 		Assert.True(ring.activeSelf);
 		Example.Play(1.5f);
@@ -32,10 +32,11 @@ public class Tests
 	public void ClickSwitchesAtOnceAndKeepsTextureOutsideLevels()
 	{
 		var hotspot = Example.Scene();
+		var ring = GameObject.Find("Loading");
 		var texture = MaterialOf("Sphere").mainTexture = new Texture();
 		hotspot.level = 5;
 		hotspot.OnPointerClick(null);
-		Assert.False(GameObject.Find("Loading").activeSelf);
+		Assert.False(ring.activeSelf);
 		Assert.Same(texture, MaterialOf("Sphere").mainTexture);
 		Assert.Equal(["2-2"], SceneManager.loaded);
 	}
@@ -44,8 +45,8 @@ public class Tests
 	public void RingFillsOverTwoSecondsAndRestartsWhenHidden()
 	{
 		Example.Scene();
-		Example.Play(0.1f);
 		var ring = GameObject.Find("Loading");
+		Example.Play(0.1f);
 		Assert.False(ring.activeSelf);
 		ring.SetActive(true);
 		Example.Play(1);
