@@ -42,6 +42,6 @@ public class button1 : MonoBehaviour {
 
     public void SpawnCanvas()
     {
-        Instantiate<Object>(Resources.Load("Canvas"), pos2, gameObject.transform.rotation);
+        Instantiate(Resources.Load("Canvas"), pos2, gameObject.transform.rotation);
     }
 }
