@@ -103,13 +103,13 @@ public class Tests
 		var canvas = GameObject.Find("Canvas").transform;
 		panel.change();
 		Assert.Equal("sci00001/1-2", world.mainTexture.name);
-		Assert.Equal(new Vector3(99f, 11.2f, 11.2f), canvas.position);
+		Assert.Equal(new Vector3(99, 11.2f, 11.2f), canvas.position);
 		panel.ScheduleChange();
 		Example.Play(1.9f);
 		Assert.Equal("sci00001/1-2", world.mainTexture.name);
 		Example.Play(0.1f);
 		Assert.Equal("sci00001/1-1", world.mainTexture.name);
-		Assert.Equal(new Vector3(-100f, 3.2f, -7.5f), canvas.position);
+		Assert.Equal(new Vector3(-100, 3.2f, -7.5f), canvas.position);
 	}
 
 	[Fact]
@@ -119,7 +119,7 @@ public class Tests
 		Example.Play(0.1f);
 		hotspot.gameObject.AddComponent<button1>().SpawnCanvas();
 		var clone = GameObject.Find("Canvas(Clone)").transform;
-		Assert.Equal(new Vector3(99f, 11.2f, 11.2f), clone.position);
+		Assert.Equal(new Vector3(99, 11.2f, 11.2f), clone.position);
 		Assert.Equal(hotspot.transform.rotation, clone.rotation);
 	}
 }
